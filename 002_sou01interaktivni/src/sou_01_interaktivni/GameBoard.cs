@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+
+namespace sou_01_interaktivni {
+    /// <summary>
+    /// An 8×8 grid held as 8 rows of 8 tiles. Tile values run from 1 to 6, and 0 marks a cell
+    /// emptied during a fall. Access is always rows[y].tiles[x].
+    /// </summary>
+    class GameBoard {
+        public GameBoard() {
+            this.rows = new List<GameBoardRow>();
+            for (int i = 0; i < 8; i++) {
+                this.rows.Add(new GameBoardRow());
+            }
+        }
+
+        public List<GameBoardRow> rows { get; set; }
+
+        /// <summary>
+        /// Expects 16 lines: 8 lines of tile digits, then 8 lines that fill each row's refill
+        /// queue. If a tile digit does not parse, TryParse yields 0 and the board is rejected. The
+        /// board may already be partly filled when false is returned.
+        /// </summary>
+        public bool load(string fileName) {
+            string[] linii = File.ReadAllLines(fileName);
+            if (linii.Length != 16)
+                return false;
+            for (int i = 0; i < 8; i++) {
+                if (linii[i].Length != 8) {
+                    return false;
+                }
+                for (int j = 0; j < 8; j++) {
+                    int kek;
+                    int.TryParse(linii[i][j].ToString(), out kek);
+                    if (kek < 1 || kek > 6)
+                        return false;
+                    this.rows[i].tiles[j].value = kek;
+                }
+            }
+            for (int i = 8; i < 16; i++) {
+                this.rows[i - 8].addNext(linii[i]);
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Expects 9 lines and skips the first, so board row i is read from line i+1. Refill queues
+        /// are left null here, so switchPlaces must not be called after this loader.
+        /// </summary>
+        public bool loadForInteligence(string fileName) {
+            string[] linii = File.ReadAllLines(fileName);
+            if (linii.Length != 9)
+                return false;
+            for (int i = 0; i < 8; i++) {
+                if (linii[i + 1].Length != 8) {
+                    return false;
+                }
+                for (int j = 0; j < 8; j++) {
+                    int kek;
+                    int.TryParse(linii[i + 1][j].ToString(), out kek);
+                    if (kek < 1 || kek > 6)
+                        return false;
+                    this.rows[i].tiles[j].value = kek;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Returns 0 and restores both tiles when the swap makes no line. Otherwise it returns 3
+        /// points for every detected line, counted before any cascade.
+        /// </summary>
+        public int switchPlaces(Point from, Point to) {
+            int fromInt = this.rows[from.Y].tiles[from.X].value;
+            int toInt = this.rows[to.Y].tiles[to.X].value;
+            this.rows[from.Y].tiles[from.X].value = toInt;
+            this.rows[to.Y].tiles[to.X].value = fromInt;
+
+            List<Tuple<Point, bool, int>> removeThat = detect();
+            if (removeThat.Count() == 0) {
+                this.rows[from.Y].tiles[from.X].value = fromInt;
+                this.rows[to.Y].tiles[to.X].value = toInt;
+                return 0;
+            }
+            else {
+                updateFall(removeThat);
+                return removeThat.Count() * 3;
+            }
+        }
+
+        /// <summary>
+        /// Checks each cell as the centre of a vertical (false) or horizontal (true) run of three.
+        /// Edge columns are checked only vertically and edge rows only horizontally, so corners are
+        /// never centres. A run of four gives two entries.
+        /// </summary>
+        private List<Tuple<Point, bool, int>> detect() {
+            List<Tuple<Point, bool, int>> removeThat = new List<Tuple<Point, bool, int>>();
+            for (int i = 1; i < 7; i++) {
+                for (int j = 1; j < 7; j++) {
+                    int kolor = this.rows[j].tiles[i].value;
+                    // Empty cells become -10 so that three zeros never count as a line.
+                    if (kolor == 0)
+                        kolor = -10;
+                    if (kolor == this.rows[j - 1].tiles[i].value && kolor == this.rows[j + 1].tiles[i].value)
+                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), false, kolor));
+                    if (kolor == this.rows[j].tiles[i - 1].value && kolor == this.rows[j].tiles[i + 1].value)
+                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), true, kolor));
+                }
+            }
+            for (int i = 0; i < 8; i += 7) {
+                for (int j = 1; j < 7; j++) {
+                    int kolor = this.rows[j].tiles[i].value;
+                    if (kolor == 0)
+                        kolor = -10;
+                    if (kolor == this.rows[j - 1].tiles[i].value && kolor == this.rows[j + 1].tiles[i].value)
+                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), false, kolor));
+                }
+            }
+            for (int i = 1; i < 7; i++) {
+                for (int j = 0; j < 8; j += 7) {
+                    int kolor = this.rows[j].tiles[i].value;
+                    if (kolor == 0)
+                        kolor = -10;
+                    if (kolor == this.rows[j].tiles[i - 1].value && kolor == this.rows[j].tiles[i + 1].value)
+                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), true, kolor));
+                }
+            }
+
+            return removeThat;
+        }
+
+        /// <summary>
+        /// Drops every cell of each line, then rescans and recurses until no line remains. An
+        /// overlapping cell can drop more than once.
+        /// </summary>
+        private void updateFall(List<Tuple<Point, bool, int>> remove) {
+            foreach (Tuple<Point, bool, int> point in remove) {
+                fallDown(point.Item1.X, point.Item1.Y);
+                if (!point.Item2) {
+                    fallDown(point.Item1.X, point.Item1.Y - 1);
+                    fallDown(point.Item1.X, point.Item1.Y + 1);
+                }
+                else {
+                    fallDown(point.Item1.X - 1, point.Item1.Y);
+                    fallDown(point.Item1.X + 1, point.Item1.Y);
+                }
+            }
+            List<Tuple<Point, bool, int>> removeThat = detect();
+            if (removeThat.Count() != 0)
+                updateFall(removeThat);
+        }
+
+        /// <summary>
+        /// Shifts column X down by one over row Y, then refills the top cell. The queue comes from
+        /// rows[X], the row whose index equals the column, not from the column itself.
+        /// </summary>
+        private void fallDown(int X, int Y) {
+            while (Y > 0) {
+                Y--;
+                this.rows[Y + 1].tiles[X].value = this.rows[Y].tiles[X].value;
+                this.rows[Y].tiles[X].value = 0;
+            }
+            this.rows[Y].tiles[X].value = this.rows[X].getNext();
+        }
+
+        /// <summary>
+        /// For each interior cell, records a neighbour whose swap would bring this cell's colour
+        /// into a line of three on the far side. Index 1 or 6 reaches past the grid with ±2; the
+        /// resulting exception is swallowed, and this drops the whole cell, including directions
+        /// already found.
+        /// </summary>
+        public List<Tuple<Point, int>> turnsRemaining() {
+            List<Tuple<Point, int>> buducItTurns = new List<Tuple<Point, int>>();
+                for (int i = 1; i < 7; i++) {
+                    for (int j = 1; j < 7; j++) {
+                        int kolor = this.rows[j].tiles[i].value;
+                        if (kolor == 0)
+                            kolor = -10;
+                    try {
+                        if ((kolor == rows[j - 1].tiles[i - 1].value && kolor == rows[j - 2].tiles[i - 1].value) ||
+                            (kolor == rows[j - 1].tiles[i - 1].value && kolor == rows[j + 1].tiles[i - 1].value) ||
+                            (kolor == rows[j + 1].tiles[i - 1].value && kolor == rows[j + 2].tiles[i - 1].value)) {
+                            buducItTurns.Add(new Tuple<Point, int>(new Point(i, j), 3));
+                        }
+                        if ((kolor == rows[j - 1].tiles[i + 1].value && kolor == rows[j - 2].tiles[i + 1].value) ||
+                                (kolor == rows[j - 1].tiles[i + 1].value && kolor == rows[j + 1].tiles[i + 1].value) ||
+                                (kolor == rows[j + 1].tiles[i + 1].value && kolor == rows[j + 2].tiles[i + 1].value)) {
+                            buducItTurns.Add(new Tuple<Point, int>(new Point(i, j), 1));
+                        }
+
+                        if ((kolor == rows[j - 1].tiles[i - 1].value && kolor == rows[j - 1].tiles[i - 2].value) ||
+                                (kolor == rows[j - 1].tiles[i - 1].value && kolor == rows[j - 1].tiles[i + 1].value) ||
+                                (kolor == rows[j - 1].tiles[i + 1].value && kolor == rows[j - 1].tiles[i + 2].value)) {
+                            buducItTurns.Add(new Tuple<Point, int>(new Point(i, j), 0));
+                        }
+                        if ((kolor == rows[j + 1].tiles[i - 1].value && kolor == rows[j + 1].tiles[i - 2].value) ||
+                                (kolor == rows[j + 1].tiles[i - 1].value && kolor == rows[j + 1].tiles[i + 1].value) ||
+                                (kolor == rows[j + 1].tiles[i + 1].value && kolor == rows[j + 1].tiles[i + 2].value)) {
+                            buducItTurns.Add(new Tuple<Point, int>(new Point(i, j), 2));
+                        }}
+                        catch {
+                        }
+                    
+                    }
+                }
+
+            return buducItTurns;
+        }
+    }
+
+}
