@@ -164,9 +164,9 @@ namespace sou_01_interaktivni
             {
                 fallDown(item.Item1.X, item.Item1.Y);
 
-                if (!item.Item2)                        //svisla trojice, posunout i kameny nad a pod
+                if (!item.Item2)                        //svisla trojice, horni kamen uz spadl na Y, oba zbyle jsou na Y + 1
                 {
-                    fallDown(item.Item1.X, item.Item1.Y - 1);
+                    fallDown(item.Item1.X, item.Item1.Y + 1);
                     fallDown(item.Item1.X, item.Item1.Y + 1);
                 }
                 else                                    //vodorovna trojice, posunout i kameny vlevo a vpravo
