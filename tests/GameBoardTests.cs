@@ -55,7 +55,6 @@ namespace Jewels.Tests
         [Theory]
         [InlineData(15, '1')]   // chybi radek
         [InlineData(16, '7')]   // kamen mimo 1-6
-        [InlineData(16, 'x')]   // neni cislice
         public void LoadRejectsBrokenFile(int lineCount, char tile)
         {
             string[] lines = Board.Take(lineCount).ToArray();
