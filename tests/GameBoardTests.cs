@@ -83,6 +83,18 @@ namespace Jewels.Tests
         }
 
         [Fact]
+        public void LineOfFourIsRemovedOnce()
+        {
+            string[] rows = (string[])NoMoveRows.Clone();
+            rows[3] = "34543434";
+            rows[4] = "55651212";
+            GameBoard board = LoadBoard(rows.Concat(Board.Skip(8)).ToArray());
+            Assert.Equal(6, board.switchPlaces(new Point(2, 3), new Point(2, 4)));
+            Assert.Equal("12341212", Row(board, 0));
+            Assert.Equal("34641212", Row(board, 4));
+        }
+
+        [Fact]
         public void SwapWithoutLineIsUndone()
         {
             GameBoard board = LoadBoard(Board);

@@ -33,7 +33,7 @@ namespace sou_01_interaktivni
             InitializeComponent();
 
             // Asks for the board file before the form is shown. The load itself happens in
-            // openFile_FileOk.
+            // openFile_FileOk; a bad file keeps the dialog open and Cancel ends the program.
             loadButton_Click(null, null);
             updateTitle();
         }
@@ -46,7 +46,8 @@ namespace sou_01_interaktivni
             {
                 for (int x = 0; x < 8; x++)
                 {
-                    g.FillEllipse(new SolidBrush(board.rows[y].tiles[x].getColor()), new Rectangle(PointTileToCoord(new Point(x, y)), new Size(getTileSize(), getTileSize())));
+                    using (SolidBrush brush = new SolidBrush(board.rows[y].tiles[x].getColor()))
+                        g.FillEllipse(brush, new Rectangle(PointTileToCoord(new Point(x, y)), new Size(getTileSize(), getTileSize())));
 
                     Pen pen = new Pen(Color.Black, 3);
 
@@ -56,6 +57,7 @@ namespace sou_01_interaktivni
                     }
 
                     g.DrawEllipse(pen, new Rectangle(PointTileToCoord(new Point(x, y)), new Size(getTileSize(), getTileSize())));
+                    pen.Dispose();
                 }
             }
 
@@ -66,6 +68,7 @@ namespace sou_01_interaktivni
                 Pen pen = new Pen(board.rows[x].getNextPreview(), 3);
                 pen.DashPattern = new float[] { 1, 1 };
                 g.DrawEllipse(pen, new Rectangle(new Point(PointTileToCoord(new Point(x, -1)).X + 3, PointTileToCoord(new Point(x, -1)).Y + 3), new Size(getTileSize() - 6, getTileSize() - 6)));
+                pen.Dispose();
             }
 
             //nakresli nejblizsi tahy
@@ -94,10 +97,12 @@ namespace sou_01_interaktivni
                     }
                 }
             }
+            pen2.Dispose();
 
             if (gameOver)
             {
-                g.FillRectangle(new HatchBrush(HatchStyle.Percent70, Color.Transparent, Color.White), 0, 0, myPanel1.Width, myPanel1.Height);
+                using (HatchBrush hatch = new HatchBrush(HatchStyle.Percent70, Color.Transparent, Color.White))
+                    g.FillRectangle(hatch, 0, 0, myPanel1.Width, myPanel1.Height);
             }
         }
 
@@ -196,12 +201,13 @@ namespace sou_01_interaktivni
             if (!board.load(openFile.FileName))
             {
                 MessageBox.Show("Chyba souboru!");
+                e.Cancel = true;                                                    //dialog zustane otevreny pro jiny soubor
             }
         }
 
         private void loadButton_Click(object sender, EventArgs e)               //otevreni soboru
         {
-            openFile.ShowDialog();
+            if (openFile.ShowDialog() != DialogResult.OK) Environment.Exit(0);     //bez hraciho pole neni co hrat
         }
 
 
@@ -210,9 +216,9 @@ namespace sou_01_interaktivni
 
         private Point PointCoordToTile(Point p)             //souradnice na herni body 
         {
-            // Inverse of PointTileToCoord: integer division by the tile size, then minus one row
-            // for the preview row.
-            return new Point((p.X - getMargin(true)) / getTileSize(), (p.Y - getMargin(false)) / getTileSize() - 1);
+            // Inverse of PointTileToCoord: division by the tile size, then minus one row for the
+            // preview row. X rounds down, so a click left of the board gives a negative column.
+            return new Point((int)Math.Floor((p.X - getMargin(true)) / (double)getTileSize()), (p.Y - getMargin(false)) / getTileSize() - 1);
         }
 
         private Point PointTileToCoord(Point p)             //herni body na souradnici
@@ -251,6 +257,7 @@ namespace sou_01_interaktivni
         private void startGame()
         {
             gameOver = false;
+            score = 0;
             myPanel1.Invalidate();
             updateTitle();
         }
@@ -268,6 +275,8 @@ namespace sou_01_interaktivni
             if (board.turnsRemaining().Count() == 0)
             {
                 gameOver = true;
+                timerSec.Stop();                    //odpocet konci s hrou
+                timeLeft = 0;
                 myPanel1.Invalidate();
                 MessageBox.Show("Už nelze provést žádný tah!");
             }

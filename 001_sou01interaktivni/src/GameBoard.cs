@@ -160,21 +160,24 @@ namespace sou_01_interaktivni
         /// </summary>
         private void updateFall(List<Tuple<Point, bool, int>> remove)               //odstrani trojice a doplni kameny, dokud vznikaji dalsi
         {
+            List<Point> cells = new List<Point>();                                  //kazdy kamen jen jednou, i kdyz lezi ve vice trojicich
             foreach (Tuple<Point, bool, int> item in remove)
             {
-                fallDown(item.Item1.X, item.Item1.Y);
+                cells.Add(item.Item1);
 
-                if (!item.Item2)                        //svisla trojice, horni kamen uz spadl na Y, oba zbyle jsou na Y + 1
+                if (!item.Item2)                        //svisla trojice, i kameny nad a pod
                 {
-                    fallDown(item.Item1.X, item.Item1.Y + 1);
-                    fallDown(item.Item1.X, item.Item1.Y + 1);
+                    cells.Add(new Point(item.Item1.X, item.Item1.Y - 1));
+                    cells.Add(new Point(item.Item1.X, item.Item1.Y + 1));
                 }
-                else                                    //vodorovna trojice, posunout i kameny vlevo a vpravo
+                else                                    //vodorovna trojice, i kameny vlevo a vpravo
                 {
-                    fallDown(item.Item1.X - 1, item.Item1.Y);
-                    fallDown(item.Item1.X + 1, item.Item1.Y);
+                    cells.Add(new Point(item.Item1.X - 1, item.Item1.Y));
+                    cells.Add(new Point(item.Item1.X + 1, item.Item1.Y));
                 }
             }
+            foreach (Point cell in cells.Distinct().OrderBy(c => c.Y))              //shora dolu, pad posune jen kameny nad sebou
+                fallDown(cell.X, cell.Y);
             List<Tuple<Point, bool, int>> detectTiles = detect();               //zase se podivat co se stalo
             if (detectTiles.Count() != 0)                           //dokud se ocituje narazena skupina, volat znovu
                 updateFall(detectTiles);

@@ -134,21 +134,24 @@ namespace sou_01_interaktivni {
         }
 
         /// <summary>
-        /// Drops every cell of each line, then rescans and recurses until no line remains. An
-        /// overlapping cell can drop more than once.
+        /// Drops every cell of each line once, top row first so that no cell still to drop has
+        /// moved, then rescans and recurses until no line remains.
         /// </summary>
         private void updateFall(List<Tuple<Point, bool, int>> remove) {
+            List<Point> cells = new List<Point>();
             foreach (Tuple<Point, bool, int> point in remove) {
-                fallDown(point.Item1.X, point.Item1.Y);
+                cells.Add(point.Item1);
                 if (!point.Item2) {
-                    fallDown(point.Item1.X, point.Item1.Y - 1);
-                    fallDown(point.Item1.X, point.Item1.Y + 1);
+                    cells.Add(new Point(point.Item1.X, point.Item1.Y - 1));
+                    cells.Add(new Point(point.Item1.X, point.Item1.Y + 1));
                 }
                 else {
-                    fallDown(point.Item1.X - 1, point.Item1.Y);
-                    fallDown(point.Item1.X + 1, point.Item1.Y);
+                    cells.Add(new Point(point.Item1.X - 1, point.Item1.Y));
+                    cells.Add(new Point(point.Item1.X + 1, point.Item1.Y));
                 }
             }
+            foreach (Point cell in cells.Distinct().OrderBy(c => c.Y))
+                fallDown(cell.X, cell.Y);
             List<Tuple<Point, bool, int>> removeThat = detect();
             if (removeThat.Count() != 0)
                 updateFall(removeThat);
