@@ -131,7 +131,7 @@ namespace sou_01_interaktivni
                         }
 
                         selected = new Point(-1, -1);
-                        chechGameEnd();                 //kontrola konce hry
+                        checkGameEnd();                 //kontrola konce hry
                     }
                 }
             }
@@ -268,7 +268,7 @@ namespace sou_01_interaktivni
             myPanel1.Invalidate();
         }
 
-        private void chechGameEnd()                                                 //kontrola konce hry
+        private void checkGameEnd()                                                 //kontrola konce hry
         {
             // Uses the same move search as the hint, so the game ends exactly when the hint would
             // show nothing.
