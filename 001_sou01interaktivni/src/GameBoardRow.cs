@@ -51,8 +51,7 @@ namespace sou_01_interaktivni
         /// </summary>
         public Color getNextPreview()           //vrati barvu dalsiho prvku pri vykreslovani
         {
-            int num = next.First();
-            switch (num)
+            switch (next.First())
             {
                 case 1:
                     return Color.Red;
