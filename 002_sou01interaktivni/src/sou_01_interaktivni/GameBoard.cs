@@ -25,23 +25,23 @@ namespace sou_01_interaktivni {
         /// board may already be partly filled when false is returned.
         /// </summary>
         public bool load(string fileName) {
-            string[] linii = File.ReadAllLines(fileName);
-            if (linii.Length != 16)
+            string[] fileRows = File.ReadAllLines(fileName);
+            if (fileRows.Length != 16)
                 return false;
             for (int i = 0; i < 8; i++) {
-                if (linii[i].Length != 8) {
+                if (fileRows[i].Length != 8) {
                     return false;
                 }
                 for (int j = 0; j < 8; j++) {
-                    int kek;
-                    int.TryParse(linii[i][j].ToString(), out kek);
-                    if (kek < 1 || kek > 6)
+                    int num;
+                    int.TryParse(fileRows[i][j].ToString(), out num);
+                    if (num < 1 || num > 6)
                         return false;
-                    this.rows[i].tiles[j].value = kek;
+                    this.rows[i].tiles[j].value = num;
                 }
             }
             for (int i = 8; i < 16; i++) {
-                this.rows[i - 8].addNext(linii[i]);
+                this.rows[i - 8].addNext(fileRows[i]);
             }
 
             return true;
@@ -52,19 +52,19 @@ namespace sou_01_interaktivni {
         /// are left null here, so switchPlaces must not be called after this loader.
         /// </summary>
         public bool loadForInteligence(string fileName) {
-            string[] linii = File.ReadAllLines(fileName);
-            if (linii.Length != 9)
+            string[] fileRows = File.ReadAllLines(fileName);
+            if (fileRows.Length != 9)
                 return false;
             for (int i = 0; i < 8; i++) {
-                if (linii[i + 1].Length != 8) {
+                if (fileRows[i + 1].Length != 8) {
                     return false;
                 }
                 for (int j = 0; j < 8; j++) {
-                    int kek;
-                    int.TryParse(linii[i + 1][j].ToString(), out kek);
-                    if (kek < 1 || kek > 6)
+                    int num;
+                    int.TryParse(fileRows[i + 1][j].ToString(), out num);
+                    if (num < 1 || num > 6)
                         return false;
-                    this.rows[i].tiles[j].value = kek;
+                    this.rows[i].tiles[j].value = num;
                 }
             }
             return true;
@@ -101,32 +101,32 @@ namespace sou_01_interaktivni {
             List<Tuple<Point, bool, int>> removeThat = new List<Tuple<Point, bool, int>>();
             for (int i = 1; i < 7; i++) {
                 for (int j = 1; j < 7; j++) {
-                    int kolor = this.rows[j].tiles[i].value;
+                    int tile = this.rows[j].tiles[i].value;
                     // Empty cells become -10 so that three zeros never count as a line.
-                    if (kolor == 0)
-                        kolor = -10;
-                    if (kolor == this.rows[j - 1].tiles[i].value && kolor == this.rows[j + 1].tiles[i].value)
-                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), false, kolor));
-                    if (kolor == this.rows[j].tiles[i - 1].value && kolor == this.rows[j].tiles[i + 1].value)
-                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), true, kolor));
+                    if (tile == 0)
+                        tile = -10;
+                    if (tile == this.rows[j - 1].tiles[i].value && tile == this.rows[j + 1].tiles[i].value)
+                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), false, tile));
+                    if (tile == this.rows[j].tiles[i - 1].value && tile == this.rows[j].tiles[i + 1].value)
+                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), true, tile));
                 }
             }
             for (int i = 0; i < 8; i += 7) {
                 for (int j = 1; j < 7; j++) {
-                    int kolor = this.rows[j].tiles[i].value;
-                    if (kolor == 0)
-                        kolor = -10;
-                    if (kolor == this.rows[j - 1].tiles[i].value && kolor == this.rows[j + 1].tiles[i].value)
-                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), false, kolor));
+                    int tile = this.rows[j].tiles[i].value;
+                    if (tile == 0)
+                        tile = -10;
+                    if (tile == this.rows[j - 1].tiles[i].value && tile == this.rows[j + 1].tiles[i].value)
+                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), false, tile));
                 }
             }
             for (int i = 1; i < 7; i++) {
                 for (int j = 0; j < 8; j += 7) {
-                    int kolor = this.rows[j].tiles[i].value;
-                    if (kolor == 0)
-                        kolor = -10;
-                    if (kolor == this.rows[j].tiles[i - 1].value && kolor == this.rows[j].tiles[i + 1].value)
-                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), true, kolor));
+                    int tile = this.rows[j].tiles[i].value;
+                    if (tile == 0)
+                        tile = -10;
+                    if (tile == this.rows[j].tiles[i - 1].value && tile == this.rows[j].tiles[i + 1].value)
+                        removeThat.Add(new Tuple<Point, bool, int>(new Point(i, j), true, tile));
                 }
             }
 
@@ -177,33 +177,33 @@ namespace sou_01_interaktivni {
         /// already found.
         /// </summary>
         public List<Tuple<Point, int>> turnsRemaining() {
-            List<Tuple<Point, int>> buducItTurns = new List<Tuple<Point, int>>();
+            List<Tuple<Point, int>> turns = new List<Tuple<Point, int>>();
                 for (int i = 1; i < 7; i++) {
                     for (int j = 1; j < 7; j++) {
-                        int kolor = this.rows[j].tiles[i].value;
-                        if (kolor == 0)
-                            kolor = -10;
+                        int tile = this.rows[j].tiles[i].value;
+                        if (tile == 0)
+                            tile = -10;
                     try {
-                        if ((kolor == rows[j - 1].tiles[i - 1].value && kolor == rows[j - 2].tiles[i - 1].value) ||
-                            (kolor == rows[j - 1].tiles[i - 1].value && kolor == rows[j + 1].tiles[i - 1].value) ||
-                            (kolor == rows[j + 1].tiles[i - 1].value && kolor == rows[j + 2].tiles[i - 1].value)) {
-                            buducItTurns.Add(new Tuple<Point, int>(new Point(i, j), 3));
+                        if ((tile == rows[j - 1].tiles[i - 1].value && tile == rows[j - 2].tiles[i - 1].value) ||
+                            (tile == rows[j - 1].tiles[i - 1].value && tile == rows[j + 1].tiles[i - 1].value) ||
+                            (tile == rows[j + 1].tiles[i - 1].value && tile == rows[j + 2].tiles[i - 1].value)) {
+                            turns.Add(new Tuple<Point, int>(new Point(i, j), 3));
                         }
-                        if ((kolor == rows[j - 1].tiles[i + 1].value && kolor == rows[j - 2].tiles[i + 1].value) ||
-                                (kolor == rows[j - 1].tiles[i + 1].value && kolor == rows[j + 1].tiles[i + 1].value) ||
-                                (kolor == rows[j + 1].tiles[i + 1].value && kolor == rows[j + 2].tiles[i + 1].value)) {
-                            buducItTurns.Add(new Tuple<Point, int>(new Point(i, j), 1));
+                        if ((tile == rows[j - 1].tiles[i + 1].value && tile == rows[j - 2].tiles[i + 1].value) ||
+                                (tile == rows[j - 1].tiles[i + 1].value && tile == rows[j + 1].tiles[i + 1].value) ||
+                                (tile == rows[j + 1].tiles[i + 1].value && tile == rows[j + 2].tiles[i + 1].value)) {
+                            turns.Add(new Tuple<Point, int>(new Point(i, j), 1));
                         }
 
-                        if ((kolor == rows[j - 1].tiles[i - 1].value && kolor == rows[j - 1].tiles[i - 2].value) ||
-                                (kolor == rows[j - 1].tiles[i - 1].value && kolor == rows[j - 1].tiles[i + 1].value) ||
-                                (kolor == rows[j - 1].tiles[i + 1].value && kolor == rows[j - 1].tiles[i + 2].value)) {
-                            buducItTurns.Add(new Tuple<Point, int>(new Point(i, j), 0));
+                        if ((tile == rows[j - 1].tiles[i - 1].value && tile == rows[j - 1].tiles[i - 2].value) ||
+                                (tile == rows[j - 1].tiles[i - 1].value && tile == rows[j - 1].tiles[i + 1].value) ||
+                                (tile == rows[j - 1].tiles[i + 1].value && tile == rows[j - 1].tiles[i + 2].value)) {
+                            turns.Add(new Tuple<Point, int>(new Point(i, j), 0));
                         }
-                        if ((kolor == rows[j + 1].tiles[i - 1].value && kolor == rows[j + 1].tiles[i - 2].value) ||
-                                (kolor == rows[j + 1].tiles[i - 1].value && kolor == rows[j + 1].tiles[i + 1].value) ||
-                                (kolor == rows[j + 1].tiles[i + 1].value && kolor == rows[j + 1].tiles[i + 2].value)) {
-                            buducItTurns.Add(new Tuple<Point, int>(new Point(i, j), 2));
+                        if ((tile == rows[j + 1].tiles[i - 1].value && tile == rows[j + 1].tiles[i - 2].value) ||
+                                (tile == rows[j + 1].tiles[i - 1].value && tile == rows[j + 1].tiles[i + 1].value) ||
+                                (tile == rows[j + 1].tiles[i + 1].value && tile == rows[j + 1].tiles[i + 2].value)) {
+                            turns.Add(new Tuple<Point, int>(new Point(i, j), 2));
                         }}
                         catch {
                         }
@@ -211,7 +211,7 @@ namespace sou_01_interaktivni {
                     }
                 }
 
-            return buducItTurns;
+            return turns;
         }
     }
 

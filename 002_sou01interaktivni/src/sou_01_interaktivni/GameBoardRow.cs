@@ -16,13 +16,13 @@ namespace sou_01_interaktivni {
         /// Characters that are not digits become 0.
         /// </summary>
         public void addNext(string text) {
-            List<int> toReturn = new List<int>();
+            List<int> nums = new List<int>();
             foreach(char c in text) {
-                int i;
-                int.TryParse(c + "", out i);
-                toReturn.Add(i);
+                int num;
+                int.TryParse(c + "", out num);
+                nums.Add(num);
             }
-            this.next = toReturn;
+            this.next = nums;
         }
         /// <summary>
         /// Rotates the queue, so values repeat cyclically and are never used up. Throws on an empty
