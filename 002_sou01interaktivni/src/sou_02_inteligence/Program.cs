@@ -13,29 +13,28 @@ namespace sou_02_inteligence {
         static void Main(string[] args) {
             sou_01_interaktivni.GameBoard board = new sou_01_interaktivni.GameBoard();
             board.loadForInteligence("vstup.txt");
-            List<Tuple<Point,int>> ok=board.turnsRemaining();
+            List<Tuple<Point,int>> turns=board.turnsRemaining();
             // The file is created, and emptied if it already exists, before the search result is
             // known, so an empty file means no swap was found.
-            FileStream stream=File.Create("vystup.txt");
-            stream.Close();
-            if(ok.Count()>0) {
-                int chs=0;
+            File.Create("vystup.txt").Close();
+            if(turns.Count()>0) {
+                int chosen=0;
                 // Item2 gives the neighbour to swap with: 0 is the tile above (y-1), 2 the tile
                 // below (y+1), 1 the right (x+1) and 3 the left (x-1). Example: Point(3,4) with 1
                 // writes "4 5 5 5".
-                switch(ok[chs].Item2) {
+                switch(turns[chosen].Item2) {
                     case 0:
-                    File.WriteAllText("vystup.txt", (ok[chs].Item1.X + 1) + " " + (ok[chs].Item1.Y + 1) + " " + (ok[chs].Item1.X + 1) + " " + ok[chs].Item1.Y);
+                    File.WriteAllText("vystup.txt", (turns[chosen].Item1.X + 1) + " " + (turns[chosen].Item1.Y + 1) + " " + (turns[chosen].Item1.X + 1) + " " + turns[chosen].Item1.Y);
                         break;
                     case 2:
-                    File.WriteAllText("vystup.txt", (ok[chs].Item1.X + 1) + " " + (ok[chs].Item1.Y + 1) + " " + (ok[chs].Item1.X + 1) + " " + (ok[chs].Item1.Y + 2));
+                    File.WriteAllText("vystup.txt", (turns[chosen].Item1.X + 1) + " " + (turns[chosen].Item1.Y + 1) + " " + (turns[chosen].Item1.X + 1) + " " + (turns[chosen].Item1.Y + 2));
                     break;
                     case 1:
-                    File.WriteAllText("vystup.txt", (ok[chs].Item1.X + 1) + " " + (ok[chs].Item1.Y + 1) + " " + (ok[chs].Item1.X + 2) + " " + (ok[chs].Item1.Y + 1));
+                    File.WriteAllText("vystup.txt", (turns[chosen].Item1.X + 1) + " " + (turns[chosen].Item1.Y + 1) + " " + (turns[chosen].Item1.X + 2) + " " + (turns[chosen].Item1.Y + 1));
 
                     break;
                     case 3:
-                    File.WriteAllText("vystup.txt", (ok[chs].Item1.X + 1) + " " + (ok[chs].Item1.Y + 1) + " " + (ok[chs].Item1.X) + " " + (ok[chs].Item1.Y + 1));
+                    File.WriteAllText("vystup.txt", (turns[chosen].Item1.X + 1) + " " + (turns[chosen].Item1.Y + 1) + " " + (turns[chosen].Item1.X) + " " + (turns[chosen].Item1.Y + 1));
                     
                     break;
                     }
