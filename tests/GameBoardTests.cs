@@ -10,7 +10,8 @@ namespace Jewels.Tests
 {
     public class GameBoardTests
     {
-        // Board from issue 3: rows 0-7, then the refill queue of each column.
+        // Swapping (2,2)-(2,3) makes a row of three, (1,2)-(2,2) a column of three: rows 0-7,
+        // then the refill queue of each column.
         static readonly string[] Board =
         {
             "12345612", "23456123", "11345612", "45162345", "56123456", "61234561", "12345612", "23456123",
